@@ -24,7 +24,7 @@ public class Menu : MonoBehaviour
 
 	public Texture bgQuit;
 
-	private Texture2D texBG;
+	public Texture2D texBG;
 
 	public GUIStyle texQuit;
 

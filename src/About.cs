@@ -19,7 +19,7 @@ public class About : MonoBehaviour
 	{
 	}
 
-	public virtual void Dislpay ()
+	public virtual void Display ()
 	{
 	}
 
